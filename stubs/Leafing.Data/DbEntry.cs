@@ -95,7 +95,7 @@ namespace Leafing.Data
             using var connection = command.Connection;
             using var reader = command.ExecuteReader();
             var table = new DataTable();
-            for (int i = 0; i < reader.FieldCount; i++) table.Columns.Add(reader.GetName(i));
+            for (int i = 0; i < reader.FieldCount; i++) table.Columns.Add(reader.GetName(i), typeof(object));
             while (reader.Read())
             {
                 var row = new object[reader.FieldCount];
