@@ -107,9 +107,11 @@ namespace Leafing.Data
             return set;
         }
 
-        public int ExecuteNonQuery(string sql)
+        public int ExecuteNonQuery(string sql) => ExecuteNonQuery(sql, Array.Empty<object>());
+
+        internal int ExecuteNonQuery(string sql, object[] values, Type model = null)
         {
-            using var command = Command(sql, Array.Empty<object>());
+            using var command = Command(sql, values, model);
             using var connection = command.Connection;
             return command.ExecuteNonQuery();
         }
@@ -124,13 +126,6 @@ namespace Leafing.Data
 
         private static DataProvider ProviderOf(Type model)
             => new DataProvider(model.GetCustomAttribute<DbContextAttribute>()?.Name);
-
-        private static int Run(Type model, string sql, object[] values)
-        {
-            using var command = ProviderOf(model).Command(sql, values, model);
-            using var connection = command.Connection;
-            return command.ExecuteNonQuery();
-        }
 
         public static Query<T> From<T>() where T : class, IDbObject, new() => new Query<T>();
 
@@ -160,16 +155,20 @@ namespace Leafing.Data
 
         public static void Insert(IDbObject obj)
         {
-            var properties = obj.GetType().GetProperties();
-            var names = properties.Select((p, i) => "@p" + i);
-            Run(obj.GetType(), $"INSERT INTO {TableOf(obj.GetType())} ({string.Join(", ", properties.Select(p => p.Name))}) " +
-                $"VALUES ({string.Join(", ", names)})", properties.Select(p => p.GetValue(obj)).ToArray());
+            var model = obj.GetType();
+            var properties = model.GetProperties();
+            var columns = string.Join(", ", properties.Select(p => p.Name));
+            var names = string.Join(", ", properties.Select((p, i) => "@p" + i));
+            ProviderOf(model).ExecuteNonQuery($"INSERT INTO {TableOf(model)} ({columns}) VALUES ({names})",
+                properties.Select(p => p.GetValue(obj)).ToArray(), model);
         }
 
         public static void Delete(IDbObject obj)
         {
-            var key = obj.GetType().GetProperties().First(p => p.IsDefined(typeof(DbKeyAttribute)));
-            Run(obj.GetType(), $"DELETE FROM {TableOf(obj.GetType())} WHERE {key.Name} = @p0", new[] { key.GetValue(obj) });
+            var model = obj.GetType();
+            var key = model.GetProperties().First(p => p.IsDefined(typeof(DbKeyAttribute)));
+            ProviderOf(model).ExecuteNonQuery($"DELETE FROM {TableOf(model)} WHERE {key.Name} = @p0",
+                new[] { key.GetValue(obj) }, model);
         }
     }
 }
