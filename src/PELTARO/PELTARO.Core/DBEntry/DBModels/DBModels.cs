@@ -76,7 +76,7 @@ namespace PELTARO.Core.DBEntry.DBModels
     }
     #endregion
 
-    #region PRm_MATERIAL
+    #region PRM_MATERIAL
     [DbTable("PRM_MATERIAL")]
     [Serializable]
     public class PRM_MATERIAL : IDbObject
